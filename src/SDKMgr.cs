@@ -1,0 +1,4 @@
+public class SDKMgr
+{
+    public static string PkgName;
+}
