@@ -66,9 +66,8 @@ public class PlatformManager : BaseFramework.Manager
     public static string GetMacAddress()
     {
         string macAddress = "";
-        NetworkInterface[] fNetworkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
         int _count = 0;
-        foreach (NetworkInterface networkInterface in fNetworkInterfaces)
+        foreach (NetworkInterface networkInterface in NetworkInterface.GetAllNetworkInterfaces())
         {
             string _PhysicalAddress = networkInterface.GetPhysicalAddress().ToString();
             // Keeps at most five addresses, skipping empty ones and any containing "000000"; the
