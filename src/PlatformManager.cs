@@ -66,23 +66,23 @@ public class PlatformManager : BaseFramework.Manager
     public static string GetMacAddress()
     {
         string macAddress = "";
-        int _count = 0;
+        int count = 0;
         foreach (NetworkInterface networkInterface in NetworkInterface.GetAllNetworkInterfaces())
         {
-            string _PhysicalAddress = networkInterface.GetPhysicalAddress().ToString();
+            string physicalAddress = networkInterface.GetPhysicalAddress().ToString();
             // Keeps at most five addresses, skipping empty ones and any containing "000000"; the
             // result joins them with "_", e.g. "A1B2C3D4E5F6_0A1B2C3D4E5F", or is empty if none
             // qualify.
-            if (_count < 5 && _PhysicalAddress != "" && _PhysicalAddress.IndexOf("000000") == -1)
+            if (count < 5 && physicalAddress != "" && physicalAddress.IndexOf("000000") == -1)
             {
-                _count++;
+                count++;
                 if (macAddress == "")
                 {
-                    macAddress = _PhysicalAddress;
+                    macAddress = physicalAddress;
                 }
                 else
                 {
-                    macAddress += "_" + _PhysicalAddress;
+                    macAddress += "_" + physicalAddress;
                 }
             }
         }
